@@ -1,0 +1,7 @@
+namespace Lerak
+{
+    public static class Settings
+    {
+        public static string serverAddress = "";
+    }
+}
