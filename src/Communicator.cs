@@ -11,7 +11,7 @@ namespace Lerak
     {
         /// <summary>
         /// Maps one board character, in either case, to a Game tile constant. Any unknown character
-        /// gives 0, which is the same value as TRACK_UP.
+        /// gives NOTHING, an empty cell.
         /// </summary>
         public static int CharToConst(char c)
         {
@@ -51,7 +51,7 @@ namespace Lerak
                     }
 
             }
-            return 0;
+            return Game.NOTHING;
         }
 
         

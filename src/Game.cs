@@ -88,7 +88,7 @@ namespace Lerak
                     steps--;
                     Point npos = new Point(LerakPos.X, LerakPos.Y);
                     npos.Offset(MoveOffset[(byte)LerakDir]);
-                    if (npos.X <= 20 && npos.Y <= 20 && npos.Y > 1 && npos.X > 1)
+                    if (npos.X <= 20 && npos.Y <= 20 && npos.Y >= 1 && npos.X >= 1)
                     {
                         if (Map[npos.X, npos.Y] == Game.HOLE)
                         {
@@ -115,7 +115,7 @@ namespace Lerak
                 offset.X *= -1;
                 offset.Y *= -1;
                 npos.Offset(offset);
-                if (npos.X <= 20 && npos.Y <= 20 && npos.Y > 1 && npos.X > 1)
+                if (npos.X <= 20 && npos.Y <= 20 && npos.Y >= 1 && npos.X >= 1)
                 {
                     if (Map[npos.X, npos.Y] == Game.HOLE)
                     {
@@ -174,7 +174,7 @@ namespace Lerak
                 Point npos = LerakPos;
                 npos.Offset(MoveOffset[Math.Abs(Map[LerakPos.X, LerakPos.Y])]);
                 
-                if (npos.X <= 20 && npos.Y <= 20 && npos.Y > 1 && npos.X > 1)
+                if (npos.X <= 20 && npos.Y <= 20 && npos.Y >= 1 && npos.X >= 1)
                 {
                     if (Map[npos.X, npos.Y] == Game.HOLE)
                     {

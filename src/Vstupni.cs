@@ -12,7 +12,11 @@ namespace Lerak
 
         private void button2_Click(object sender, EventArgs e)
         {
-
+            // The AI plays in the same window as the user; disposing the window stops its timer.
+            using (UserGame UG = new UserGame(true))
+            {
+                UG.ShowDialog();
+            }
         }
 
         private void Vstupni_Load(object sender, EventArgs e)
