@@ -19,7 +19,7 @@ namespace Lerak.Tests
     /// </summary>
     public static class TestServer
     {
-        public static Func<string, string> Answer = request => "";
+        public static Func<string, string> Answer;
         public static readonly List<string> Requests = new List<string>();
 
         static TestServer()
