@@ -36,9 +36,11 @@ namespace Lerak
 
         private void btnUserGame_Click(object sender, EventArgs e)
         {
-            // Each user game opens modally in a new UserGame window.
-            UserGame UG = new UserGame();
-            UG.ShowDialog();
+            // Each user game opens modally in a new UserGame window, disposed once it is closed.
+            using (UserGame UG = new UserGame())
+            {
+                UG.ShowDialog();
+            }
         }
     }
 }

@@ -61,6 +61,20 @@ namespace Lerak.Tests
             }
         }
 
+        [Fact]
+        public void UserGameWindowIsDisposedOnceTheUserClosesIt()
+        {
+            Serve(Board("2 2 r", "1zzzzzzzz"));
+            UserGame shown = null;
+            using (Vstupni window = new Vstupni())
+            using (Timer user = new Timer { Interval = 100, Enabled = true })
+            {
+                user.Tick += (sender, e) => (shown = Application.OpenForms.OfType<UserGame>().FirstOrDefault() ?? shown)?.Close();
+                Raise(Field<Button>(window, "btnUserGame"), "OnClick", EventArgs.Empty);
+            }
+            Assert.True(shown.IsDisposed);
+        }
+
         /// <summary>
         /// Lets the AI's timer play one round of board in the game window, then replays the moves
         /// that it sent on the same board.
