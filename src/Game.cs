@@ -137,7 +137,7 @@ namespace Lerak
 
         public bool MakeMove(int moveID)
         {
-            switch ((Moves)Enum.ToObject(typeof(Moves), (Byte)moveID))
+            switch ((Moves)moveID)
             {
                 case Moves.One:
                     return CanMove(1);
@@ -148,13 +148,13 @@ namespace Lerak
                 case Moves.Left:
                     // Turning left from Up (0) gives -1, because C# % keeps the sign, so the
                     // result is wrapped to Left (3).
-                    int i = ((int)(LerakDir) - 1) % 4;
+                    int i = ((int)LerakDir - 1) % 4;
                     if (i < 0) { i = 3; }
-                    LerakDir = (Direction)Enum.ToObject(typeof(Direction), i);
+                    LerakDir = (Direction)i;
                     return MoveTrack();
                 case Moves.Right:
                     // Turning right from Left (3) gives 4 % 4 = 0, which is Up.
-                    LerakDir = (Direction)Enum.ToObject(typeof(Direction), ((int)(LerakDir) + 1) % 4);
+                    LerakDir = (Direction)(((int)LerakDir + 1) % 4);
                     return MoveTrack();
                 case Moves.Back:
                     return CanMove(-1);
