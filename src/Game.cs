@@ -86,7 +86,7 @@ namespace Lerak
                 while (steps != 0)
                 {
                     steps--;
-                    Point npos = new Point(LerakPos.X, LerakPos.Y);
+                    Point npos = LerakPos;
                     npos.Offset(MoveOffset[(byte)LerakDir]);
                     if (npos.X <= 20 && npos.Y <= 20 && npos.Y >= 1 && npos.X >= 1)
                     {
@@ -110,7 +110,7 @@ namespace Lerak
             }
             else
             {
-                Point npos = new Point(LerakPos.X, LerakPos.Y);
+                Point npos = LerakPos;
                 Point offset = MoveOffset[(byte)LerakDir];
                 offset.X *= -1;
                 offset.Y *= -1;
