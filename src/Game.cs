@@ -169,7 +169,7 @@ namespace Lerak
             // Only track tiles (0 to -3) push the piece one cell in their own direction. A wall
             // stops the push but still counts as success. A hole or the board edge fails without
             // moving the piece.
-            if (Map[LerakPos.X, LerakPos.Y] < 1 && Map[LerakPos.X, LerakPos.Y] > -4)
+            if (Map[LerakPos.X, LerakPos.Y] < 1 && Map[LerakPos.X, LerakPos.Y] > NOTHING)
             {
                 Point npos = LerakPos;
                 npos.Offset(MoveOffset[Math.Abs(Map[LerakPos.X, LerakPos.Y])]);
